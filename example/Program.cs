@@ -18,17 +18,12 @@ foreach (GameObject weapon in weapons)
 
 GameObject scripts = new GameObject("Scripts");
 MakeThirdScene third = scripts.AddComponent<MakeThirdScene>();
-third.shuuriken = weapons[0];
-third.kunai = weapons[1];
-third.nuns = weapons[2];
-third.katana = weapons[3];
-third.sai = weapons[4];
 MakeSomeSound sound = scripts.AddComponent<MakeSomeSound>();
-sound.shuurikenImage = weapons[0];
-sound.kunai = weapons[1];
-sound.nuns = weapons[2];
-sound.katana = weapons[3];
-sound.sai = weapons[4];
+third.shuuriken = sound.shuurikenImage = weapons[0];
+third.kunai = sound.kunai = weapons[1];
+third.nuns = sound.nuns = weapons[2];
+third.katana = sound.katana = weapons[3];
+third.sai = sound.sai = weapons[4];
 sound.evilLaugh = new AudioClip { name = "evilLaugh" };
 sound.clickSound = new AudioClip { name = "clickSound" };
 sound.shuurikenSound = new AudioClip { name = "shuurikenSound" };
